@@ -1,0 +1,51 @@
+using System;
+
+namespace WebApi.Helpers.CoreComponents
+{
+    public static class DateTimeExtensions
+    {
+        /// <summary>
+        /// The epoch has unspecified kind, so no time zone conversion happens, and the int cast
+        /// drops fractional seconds.
+        /// </summary>
+        public static int ToUnixTime(this DateTime dateTime)
+        {
+            return (int)(dateTime.Subtract(new DateTime(1970, 1, 1))).TotalSeconds;
+        }
+
+        public static DateTime ToDateTime(this int unixTime)
+        {
+            // The epoch is converted to local time first, so the result is local time.
+            var date = new DateTime(1970, 1, 1).ToLocalTime();
+            return date.AddSeconds(unixTime);
+        }
+        public static int WeekOfMonth(this DateTime date)
+        {
+            DateTime beginningOfMonth = new DateTime(date.Year, date.Month, 1);
+
+            Int32 dayOfWeek = (int)beginningOfMonth.DayOfWeek;
+
+            // Sunday is mapped to 7 so weeks run Monday to Sunday; a month starting on Sunday
+            // gives day 1 week 1 and day 2 week 2.
+            if (dayOfWeek == 0)
+                dayOfWeek = 7;
+
+            return (int)Math.Ceiling((date.Day + dayOfWeek - 1) / 7.0);
+        }
+
+        public static DateTime StartOfWeek(this DateTime dt, DayOfWeek startOfWeek)
+        {
+            // Wednesday with a Monday start gives (7 + 2) % 7 = 2 days back.
+            int diff = (7 + (dt.DayOfWeek - startOfWeek)) % 7;
+            return dt.AddDays(-1 * diff).Date;
+        }
+
+        public static DateTime EndOfWeek(this DateTime dt, DayOfWeek startOfWeek)
+        {
+            // Wednesday with a Monday start gives 5 days ahead, the next Monday; a date already on
+            // startOfWeek returns itself.
+            int diff = (7 - (dt.DayOfWeek - startOfWeek)) % 7;
+            return dt.AddDays(diff).Date;
+        }
+    }
+}

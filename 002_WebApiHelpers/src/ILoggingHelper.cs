@@ -1,0 +1,17 @@
+using Microsoft.EntityFrameworkCore;
+using WebApi.DataAccess.Data;
+using WebApi.DataAccess.Repositories.Interfaces;
+using WebApi.Models;
+using WebApi.Models.DataModels.UserModels;
+using WebApi.Models.Utilities;
+
+namespace WebApi.Helpers
+{
+    public interface ILoggingHelper
+    {
+        /// <summary>
+        /// entity_id 0 and empty notes are the defaults when no entity applies.
+        /// </summary>
+        void addLog(string controller, string method, string action, int entity_id = 0, string notes = "");
+    }
+}
