@@ -1,6 +1,5 @@
 using Microsoft.Extensions.Configuration;
 using System.Security.Cryptography;
-using WebApi.Models.ViewModels.Config;
 
 namespace WebApi.Helpers
 {

@@ -1,10 +1,6 @@
-using WebApi.DataAccess.Repositories.Interfaces;
-using WebApi.Models.ViewModels.Attendance;
-using WebApi.Models.ViewModels.Company;
 using System;
 using WebApi.Models.DataModels;
 using WebApi.Models.DataModels.UserModels;
-using WebApi.Models.ViewModels.AddEditText;
 
 namespace WebApi.Helpers
 {

@@ -1,22 +1,13 @@
-using WebApi.DataAccess.Repositories.Interfaces;
-using WebApi.Models.ViewModels.Attendance;
-using WebApi.Models.ViewModels.Company;
 using System;
 using System.Collections.Generic;
 using WebApi.Models.DataModels;
 using WebApi.Models.DataModels.UserModels;
-using WebApi.Models.ViewModels.TimeEntry;
-using WebApi.Models.ViewModels.AddEditText;
 using Dapper;
-using WebApi.Models.ViewModels.Location;
-using WebApi.DataAccess.Repositories;
-using WebApi.Models.ViewModels.Task;
 using Microsoft.EntityFrameworkCore;
 using WebApi.DataAccess.Data;
 using WebApi.Models;
 using WebApi.Models.ViewModels.Time;
 using WebApi.Models.ViewModels.TimeRequest;
-using WebApi.Models.ViewModels.Timezone;
 
 namespace WebApi.Helpers
 {

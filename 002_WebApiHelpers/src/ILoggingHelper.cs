@@ -1,9 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using WebApi.DataAccess.Data;
-using WebApi.DataAccess.Repositories.Interfaces;
 using WebApi.Models;
 using WebApi.Models.DataModels.UserModels;
-using WebApi.Models.Utilities;
 
 namespace WebApi.Helpers
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using WebApi.DataAccess.Repositories;
 using WebApi.Models.DataModels;
 using WebApi.Models.DataModels.UserModels;
 

@@ -1,8 +1,6 @@
 using WebApi.DataAccess.Data;
 using WebApi.Models;
 using WebApi.Models.DataModels;
-using WebApi.Models.ViewModels.Assignment;
-using WebApi.Models.ViewModels.ManualTime;
 
 namespace WebApi.Helpers
 {

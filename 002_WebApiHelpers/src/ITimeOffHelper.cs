@@ -1,16 +1,9 @@
 using Dapper;
-using WebApi.DataAccess.Repositories.Interfaces;
-using WebApi.Models.ViewModels.User;
 using WebApi.Models.ViewModels.Time;
 using WebApi.Models.DataModels;
 using Microsoft.EntityFrameworkCore;
-using static WebApi.Models.EnumFile.Enums;
-using WebApi.Models.ViewModels.Status;
-using WebApi.Models.ViewModels.ManualTime;
-using WebApi.Models.ViewModels.Notification;
 using WebApi.Models.ViewModels.ApprovalWorkFlow;
 using WebApi.Models.DataModels.UserModels;
-using WebApi.Models.ViewModels.Role;
 using WebApi.DataAccess.Data;
 using WebApi.Models;
 

@@ -1,21 +1,12 @@
 using WebApi.Models.ViewModels.ApprovalWorkFlow;
-using WebApi.DataAccess.Repositories.Interfaces;
 using WebApi.Models.DataModels.UserModels;
-using WebApi.Models.ViewModels.User;
 using Dapper;
-using System.Data.SqlClient;
 using WebApi.DataAccess.Data;
 using WebApi.Models;
-using Microsoft.Data.SqlClient;
 using System.Collections.Generic;
-using WebApi.Models.ViewModels.Role;
-using WebApi.Models.ViewModels.Assignment;
-using static WebApi.Models.EnumFile.Enums;
 using Microsoft.EntityFrameworkCore;
 using WebApi.Models.DataModels;
-using WebApi.Models.ViewModels.Team;
 using static Dapper.SqlMapper;
-using WebApi.Models.ViewModels.PermissionClasses;
 using System.Threading.Tasks;
 
 namespace WebApi.Helpers.Helper

@@ -1,11 +1,8 @@
 using System;
 using WebApi.Helpers.CoreComponents;
 using WebApi.Models.DataModels;
-using WebApi.Models.DataModels.AttendenceModel;
-using WebApi.Models.DataModels.Projects_Model;
 using WebApi.Models.DataModels.TimeRequests;
 using WebApi.Models.DataModels.UserModels;
-using WebApi.Models.ViewModels.Attendance;
 using WebApi.Models.ViewModels.TimeRequest;
 using WebApi.Models.ViewModels.UserModel;
 
@@ -106,7 +103,6 @@ namespace WebApi.Helpers.Helper
             userModel.emergency_contact_address = model.basic_information.emergency_contact_address;
             userModel.emergency_contact_relationship = model.basic_information.emergency_contact_relationship;
 
-            userModel.user_category = model.basic_information.user_category;
             userModel.is_app_mandatory = model.monitoring_settings.is_app_mandatory;
             userModel.allowed_mac_addresses = model.monitoring_settings.allowed_mac_addresses;
             userModel.allowed_ips = model.monitoring_settings.allowed_ips;
@@ -347,12 +343,12 @@ namespace WebApi.Helpers.Helper
 
         public static Schedule UpdatePayrollScheduleInformation(Schedule userModel, PayrollInformationUpdate_DTO model)
         {
-            userModel.paid_holidays_allowed = userModel.paid_holidays_allowed;
+            userModel.paid_holidays_allowed = model.paid_holidays_allowed;
             return userModel;
         }
 
 
-        public static User UpdateMonitoringSettings(User userModel, monitoringSettingsUpdate_DTO model)
+        public static User UpdateMonitoringSettings(User userModel, WebApi.Models.ViewModels.User_Montoring_Settings model)
         {
             userModel.screen_shot_active = model.screen_shot_active;
             userModel.screen_shot_interval = model.screen_shot_interval;
@@ -397,7 +393,7 @@ namespace WebApi.Helpers.Helper
         }
 
 
-        public static User_Notifications_Settings UpdateNotificationSettings(User_Notifications_Settings userModel, notificatiosSettingsUpdate_Dto model)
+        public static User_Notifications_Settings UpdateNotificationSettings(User_Notifications_Settings userModel, User_NotificationsDTO model)
         {
             userModel.notifications_flow_id = model.notifications_flow_id;
             userModel.enable_time_off = model.enable_time_off;
@@ -406,7 +402,7 @@ namespace WebApi.Helpers.Helper
             userModel.enable_idle_time = model.enable_idle_time;
             userModel.enable_holiday = model.enable_holiday;
             userModel.enable_break_exceed = model.enable_break_exceed;
-            userModel.enable_task_delete = model.enable_idle_time;
+            userModel.enable_task_delete = model.enable_task_delete;
             userModel.enable_no_break = model.enable_no_break;
             userModel.monitoring_app_notify_after_min = model.monitoring_app_notify_after_min;
             return userModel;

@@ -1,9 +1,6 @@
 using WebApi.DataAccess.Data;
-using WebApi.DataAccess.Repositories.Interfaces;
 using WebApi.Models.DataModels;
 using WebApi.Models.DataModels.UserModels;
-using WebApi.Models.ViewModels.EmployeeEngagement;
-using static WebApi.Models.EnumFile.Enums;
 
 namespace WebApi.Helpers.Helper
 {

@@ -1,9 +1,3 @@
-using WebApi.Models.ViewModels.PermissionClasses;
-using WebApi.Models.ViewModels.Role;
-using WebApi.Models.ViewModels.User;
-using WebApi.DataAccess.Repositories.Interfaces;
-using WebApi.DataAccess.Repositories;
-using static WebApi.Models.EnumFile.Enums;
 using Dapper;
 
 namespace WebApi.Helpers.Helper

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using WebApi.Models.ViewModels.AdminModels;
 using WebApi.Models.DataModels;
 using WebApi.DataAccess.Data;
 using WebApi.Models.DataModels.UserModels;

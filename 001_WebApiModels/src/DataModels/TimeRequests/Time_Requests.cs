@@ -1,0 +1,28 @@
+using System;
+
+namespace WebApi.Models.DataModels.TimeRequests
+{
+    public class Edit_Time_Request : BaseEntity
+    {
+        public DateTime date { get; set; }
+        public DateTime start_time { get; set; }
+        public DateTime end_time { get; set; }
+        public int project_id { get; set; }
+        public int task_id { get; set; }
+        public string reason { get; set; }
+        public string type { get; set; }
+        public int? edit_time_category_parent_id { get; set; }
+        public int? edit_time_category_child_id { get; set; }
+    }
+
+    public class Time_Off_Request : BaseEntity
+    {
+        public bool is_paid { get; set; }
+        public string time_off_type { get; set; }
+        public DateTime date { get; set; }
+        public DateTime start_date { get; set; }
+        public DateTime end_date { get; set; }
+        public string reason { get; set; }
+        public string type { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WebApi.DataAccess.StoredProcedure
+{
+    public static class SPName
+    {
+        public const string ApprovalWorkFlowSteps = "ApprovalWorkFlowSteps";
+    }
+}
