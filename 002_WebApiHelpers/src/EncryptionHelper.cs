@@ -44,11 +44,7 @@ namespace WebApi.Helpers
         {
             using var aes = Aes.Create();
             aes.Key = SHA256.HashData(Encoding.UTF8.GetBytes(encryptionKey));
-            byte[] cipher = aes.EncryptCbc(Encoding.UTF8.GetBytes(input), aes.IV);
-            byte[] output = new byte[aes.IV.Length + cipher.Length];
-            aes.IV.CopyTo(output, 0);
-            cipher.CopyTo(output, aes.IV.Length);
-            return Convert.ToBase64String(output);
+            return Convert.ToBase64String([.. aes.IV, .. aes.EncryptCbc(Encoding.UTF8.GetBytes(input), aes.IV)]);
         }
 
         public string decryptText(string input, string encryptionKey)

@@ -43,9 +43,9 @@ namespace WebApi.Tests
             return row;
         }
 
-        public User SaveUser(Schedule schedule, string paid = "0", string sick = "0", string location = null, int role_id = 0)
+        public User SaveUser(Schedule schedule, string paid = "0", string sick = "0", string location = null)
         {
-            var user = Save(new User { user_name = "Test", user_paid_leave_balance = paid, user_sick_leave_balance = sick, user_location = location, role_id = role_id });
+            var user = Save(new User { user_name = "Test", user_paid_leave_balance = paid, user_sick_leave_balance = sick, user_location = location });
             if (schedule != null)
             {
                 schedule.user_id = user.user_id;
