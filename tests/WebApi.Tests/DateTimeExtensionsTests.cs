@@ -4,6 +4,7 @@ using Xunit;
 
 namespace WebApi.Tests
 {
+    [Collection("time zone")]
     public class DateTimeExtensionsTests
     {
         [Fact]
@@ -13,6 +14,20 @@ namespace WebApi.Tests
             var back = 1705276800.ToDateTime();
             Assert.Equal(DateTimeKind.Local, back.Kind);
             Assert.Equal(new DateTime(2024, 1, 15), back.ToUniversalTime());
+
+            // A summer date on a server whose zone keeps daylight saving time.
+            var zone = Environment.GetEnvironmentVariable("TZ");
+            try
+            {
+                Environment.SetEnvironmentVariable("TZ", "America/New_York");
+                TimeZoneInfo.ClearCachedData();
+                Assert.Equal(new DateTime(2024, 7, 1, 8, 0, 0), 1719835200.ToDateTime());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
         }
 
         [Fact]
@@ -31,8 +46,17 @@ namespace WebApi.Tests
             var wednesday = new DateTime(2025, 9, 3, 14, 30, 0);
             Assert.Equal(new DateTime(2025, 9, 1), wednesday.StartOfWeek(DayOfWeek.Monday));
             Assert.Equal(new DateTime(2025, 9, 1), new DateTime(2025, 9, 7).StartOfWeek(DayOfWeek.Monday));
-            Assert.Equal(new DateTime(2025, 9, 8), wednesday.EndOfWeek(DayOfWeek.Monday));
-            Assert.Equal(new DateTime(2025, 9, 1), new DateTime(2025, 9, 1, 9, 0, 0).EndOfWeek(DayOfWeek.Monday));
+            Assert.Equal(new DateTime(2025, 9, 7), wednesday.EndOfWeek(DayOfWeek.Monday));
+            Assert.Equal(new DateTime(2025, 9, 7), new DateTime(2025, 9, 1, 9, 0, 0).EndOfWeek(DayOfWeek.Monday));
+            Assert.Equal(new DateTime(2025, 9, 7), new DateTime(2025, 9, 7, 23, 0, 0).EndOfWeek(DayOfWeek.Monday));
         }
+    }
+
+    /// <summary>
+    /// UnixTimeBothWays switches the process's time zone, so no other test runs beside it.
+    /// </summary>
+    [CollectionDefinition("time zone", DisableParallelization = true)]
+    public class TimeZoneCollection
+    {
     }
 }

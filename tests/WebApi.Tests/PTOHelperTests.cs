@@ -61,14 +61,14 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void DecreaseCreditsTakesBackWholeHours()
+        public void DecreaseCreditsTakesBackWhatAccrualGave()
         {
             var user = _db.SaveUser(null, "10", "20", LocationId());
-            // 1170 minutes are 19 whole hours, truncated: 2 pvt hours and 16 pst hours.
+            // 1170 minutes are 19.5 hours, which round to 20 as in AccrueCredits: 4 pvt hours and 16 pst hours.
             Assert.True(((IPTOHelper)new PTOHelper(_db.NewContext())).DecreaseCredits(user.user_id, 1170));
             using var db = _db.NewContext();
             var stored = db.Users.Single(u => u.user_id == user.user_id);
-            Assert.Equal(("8", "4"), (stored.user_paid_leave_balance, stored.user_sick_leave_balance));
+            Assert.Equal(("6", "4"), (stored.user_paid_leave_balance, stored.user_sick_leave_balance));
         }
 
         [Fact]
@@ -108,12 +108,18 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void RevertRequestMatchesTheKindInAnyCase()
+        public void RevertRequestGivesTheTimeBackInAnyCase()
         {
             var user = _db.SaveUser(new Schedule { pvt_cf_balance = "3", schedule_paid_offdays_taken = 2 }, paid: "10");
             new PTOHelper(_db.NewContext()).RevertRequest(user.user_id, true, "PVT", 2);
             var (paid, _, schedule) = Balances(user.user_id);
             Assert.Equal(("10", "5", 0.0), (paid, schedule.pvt_cf_balance, schedule.schedule_paid_offdays_taken));
+
+            // The request had used up the whole balance.
+            var spent = _db.SaveUser(new Schedule { pvt_cf_balance = "0", schedule_paid_offdays_taken = 8 }, paid: "0");
+            new PTOHelper(_db.NewContext()).RevertRequest(spent.user_id, true, "pvt", 8);
+            (paid, _, schedule) = Balances(spent.user_id);
+            Assert.Equal(("8", "0", 0.0), (paid, schedule.pvt_cf_balance, schedule.schedule_paid_offdays_taken));
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using WebApi.DataAccess.Data.Repository;
@@ -119,6 +120,7 @@ namespace WebApi.Tests
             var requester = User(Role(5, "All"), time_off_workflow: Workflow("User", (null, second), (null, first)));
             Assert.Equal(new[] { second, first }, Approvers(requester));
             Assert.Null(Approvers(requester, Permissions.edit_time_request));
+            Assert.ThrowsAny<Exception>(() => Approvers(987654));
         }
     }
 }

@@ -15,9 +15,10 @@ namespace WebApi.Helpers.CoreComponents
 
         public static DateTime ToDateTime(this int unixTime)
         {
-            // The epoch is converted to local time first, so the result is local time.
-            var date = new DateTime(1970, 1, 1).ToLocalTime();
-            return date.AddSeconds(unixTime);
+            // The seconds are added to the UTC epoch before the conversion, so the result is local
+            // time with the offset of that date.
+            var date = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            return date.AddSeconds(unixTime).ToLocalTime();
         }
         public static int WeekOfMonth(this DateTime date)
         {
@@ -42,9 +43,9 @@ namespace WebApi.Helpers.CoreComponents
 
         public static DateTime EndOfWeek(this DateTime dt, DayOfWeek startOfWeek)
         {
-            // Wednesday with a Monday start gives 5 days ahead, the next Monday; a date already on
-            // startOfWeek returns itself.
-            int diff = (7 - (dt.DayOfWeek - startOfWeek)) % 7;
+            // The last day of the week: Wednesday with a Monday start gives 6 - 2 = 4 days ahead,
+            // the Sunday; a date on startOfWeek gives 6 days ahead.
+            int diff = 6 - (7 + (dt.DayOfWeek - startOfWeek)) % 7;
             return dt.AddDays(diff).Date;
         }
     }

@@ -52,8 +52,8 @@ namespace WebApi.Helpers.Helper
                 // The result is never read, so this line only costs a query.
                 var user = _context.Approval_Workflows.FirstOrDefault();
                 // IgnoreQueryFilters lets the user and role be found even when global filters on
-                // these sets would hide them. A missing user makes user_role null, the next access
-                // throws, and the catch returns null.
+                // these sets would hide them. A missing user makes user_role null and the next
+                // access throws.
                 var user_role = await _context.Users
                                     .Where(u => u.user_id == user_id)
                                     .Join(_context.Roles,
@@ -102,10 +102,10 @@ namespace WebApi.Helpers.Helper
                 }
 
                 // Reached both when the user has no workflow set for this module and when the
-                // permission is none of the five handled here.
+                // permission is none of the five handled here: no workflow applies.
                 if (approval_workflow_id == null)
                 {
-                    throw new Exception("No Workflow Defined for given module");
+                    return null;
                 }
 
                 //Finding Approval_Workflow with Approval_Workflow_Id
@@ -146,7 +146,7 @@ namespace WebApi.Helpers.Helper
 
 
                         // Only the first row's read flag is checked. A null flag throws here,
-                        // which ends the whole call with null.
+                        // which ends the whole call.
                         if (!(bool)with_read_access.read) continue;
 
                         if (with_read_access.access_level == "All")
@@ -195,7 +195,7 @@ namespace WebApi.Helpers.Helper
                         else if (with_read_access.access_level == "Custom")
                         {
                             // The location is stored as a string. A null or non-numeric value
-                            // throws, and the catch then returns null for the whole request.
+                            // throws, which ends the whole request.
                             int user_location_parsed = int.Parse(user_role.user_location);
 
                             // A custom entity id matches either one of the requester's departments
@@ -250,9 +250,9 @@ namespace WebApi.Helpers.Helper
             }
             catch (Exception)
             {
-                // Every failure, including bad data, is turned into null, so callers cannot tell
-                // an error apart from "no approvers".
-                return null;
+                // A failure, bad data included, reaches the caller and is not taken for "no
+                // approvers".
+                throw;
             }
         }
     }

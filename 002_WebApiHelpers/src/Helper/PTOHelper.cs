@@ -304,9 +304,8 @@ namespace WebApi.Helpers.Helper
         bool IPTOHelper.DecreaseCredits(int user_id, int total_minutes)
         {
             bool IsDecreased = false;
-            // Integer division truncates here, so 90 minutes gives 1 hour, while the same minutes
-            // in AccrueCredits give 2.
-            int total_hours = total_minutes / 60;
+            // Rounded as in AccrueCredits, so 90 minutes give 2 hours here too.
+            int total_hours = Convert.ToInt32(total_minutes / 60.0);
             var user_info = _context.Users.Where(e => e.user_id == user_id).Select(e => new
             {
                 user_location = e.user_location,
@@ -388,8 +387,7 @@ namespace WebApi.Helpers.Helper
 
         /// <summary>
         /// Time-off kind is compared case-insensitively here, unlike the other methods. Nothing
-        /// changes when is_paid is false, the kind is unknown, or duration is not strictly below
-        /// the combined balance.
+        /// changes when is_paid is false or the kind is unknown.
         /// </summary>
         public void RevertRequest(int user_id, bool is_paid, string time_off_type, int duration)
         {
@@ -403,29 +401,23 @@ namespace WebApi.Helpers.Helper
                         var schedule = _context.Schedules.Where(u => u.user_id == user_id).FirstOrDefault();
                         double userbalance = Convert.ToDouble(user.user_paid_leave_balance);
                         double scheduleBalance = Convert.ToDouble(schedule.pvt_cf_balance);
-                        double total = userbalance + scheduleBalance;
-                        // Strict comparison, so a duration equal to cf plus main leaves the
-                        // balances unchanged.
-                        if (duration < total)
+                        if (duration <= scheduleBalance)
                         {
-                            if (duration <= scheduleBalance)
-                            {
-                                schedule.pvt_cf_balance = Convert.ToString(scheduleBalance + duration);
-                                // Days taken falls by the full duration in both branches.
-                                schedule.schedule_paid_offdays_taken = schedule.schedule_paid_offdays_taken - duration;
-                            }
-                            else
-                            {
-                                double remaining_time = (duration + scheduleBalance);
-                                schedule.pvt_cf_balance = "0";
-                                user.user_paid_leave_balance = Convert.ToString(userbalance + remaining_time);
-                                schedule.schedule_paid_offdays_taken = schedule.schedule_paid_offdays_taken - duration;
-                            }
+                            schedule.pvt_cf_balance = Convert.ToString(scheduleBalance + duration);
+                            // Days taken falls by the full duration in both branches.
+                            schedule.schedule_paid_offdays_taken = schedule.schedule_paid_offdays_taken - duration;
+                        }
+                        else
+                        {
+                            double remaining_time = (duration + scheduleBalance);
+                            schedule.pvt_cf_balance = "0";
+                            user.user_paid_leave_balance = Convert.ToString(userbalance + remaining_time);
+                            schedule.schedule_paid_offdays_taken = schedule.schedule_paid_offdays_taken - duration;
+                        }
 
-                            _context.Entry(schedule).State = Microsoft.EntityFrameworkCore.EntityState.Modified;
-                            _context.Entry(user).State = Microsoft.EntityFrameworkCore.EntityState.Modified;
-                            _context.SaveChanges();
-                        };
+                        _context.Entry(schedule).State = Microsoft.EntityFrameworkCore.EntityState.Modified;
+                        _context.Entry(user).State = Microsoft.EntityFrameworkCore.EntityState.Modified;
+                        _context.SaveChanges();
 
 
                         
@@ -439,26 +431,22 @@ namespace WebApi.Helpers.Helper
                         var schedule = _context.Schedules.Where(u => u.user_id == user_id).FirstOrDefault();
                         double userbalance = Convert.ToDouble(user.user_sick_leave_balance);
                         double scheduleBalance = Convert.ToDouble(schedule.pst_cf_balance);
-                        double total = userbalance + scheduleBalance;
-                        if (duration < total)
+                        if (duration <= scheduleBalance)
                         {
-                            if (duration <= scheduleBalance)
-                            {
-                                schedule.pst_cf_balance = Convert.ToString(scheduleBalance + duration);
-                                schedule.schedule_sick_offdays_taken = schedule.schedule_sick_offdays_taken - duration;
-                            }
-                            else
-                            {
-                                double remaining_time = (duration + scheduleBalance);
-                                schedule.pst_cf_balance = "0";
-                                user.user_sick_leave_balance = Convert.ToString(userbalance + remaining_time);
-                                schedule.schedule_sick_offdays_taken = schedule.schedule_sick_offdays_taken - duration;
-                            }
-                            
-                            _context.Entry(schedule).State = Microsoft.EntityFrameworkCore.EntityState.Modified;
-                            _context.Entry(user).State = Microsoft.EntityFrameworkCore.EntityState.Modified;
-                            _context.SaveChanges();
+                            schedule.pst_cf_balance = Convert.ToString(scheduleBalance + duration);
+                            schedule.schedule_sick_offdays_taken = schedule.schedule_sick_offdays_taken - duration;
                         }
+                        else
+                        {
+                            double remaining_time = (duration + scheduleBalance);
+                            schedule.pst_cf_balance = "0";
+                            user.user_sick_leave_balance = Convert.ToString(userbalance + remaining_time);
+                            schedule.schedule_sick_offdays_taken = schedule.schedule_sick_offdays_taken - duration;
+                        }
+                        
+                        _context.Entry(schedule).State = Microsoft.EntityFrameworkCore.EntityState.Modified;
+                        _context.Entry(user).State = Microsoft.EntityFrameworkCore.EntityState.Modified;
+                        _context.SaveChanges();
 
                     }
                 }
