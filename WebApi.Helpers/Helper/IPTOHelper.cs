@@ -4,6 +4,22 @@ using WebApi.Models.DataModels.UserModels;
 
 namespace WebApi.Helpers.Helper
 {
+    /// <summary>
+    /// Returned by AccrueCredits; pvt and pst values are kept separately.
+    /// </summary>
+    public struct Accrual_Information
+    {
+        public float pvt_accrual;
+        public float pst_accrual;
+    }
+    /// <summary>
+    /// Has no access modifier, so it is internal to this assembly.
+    /// </summary>
+    struct Decrease_Information
+    {
+        public float pvt_decrease;
+        public float pst_decrease;
+    }
     public interface IPTOHelper
     {
         Accrual_Information AccrueCredits(int user_id, double total_minutes);

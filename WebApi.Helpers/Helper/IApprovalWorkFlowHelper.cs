@@ -11,22 +11,6 @@ using System.Threading.Tasks;
 
 namespace WebApi.Helpers.Helper
 {
-    /// <summary>
-    /// Returned by AccrueCredits; pvt and pst values are kept separately.
-    /// </summary>
-    public struct Accrual_Information
-    {
-        public float pvt_accrual;
-        public float pst_accrual;
-    }
-    /// <summary>
-    /// Has no access modifier, so it is internal to this assembly.
-    /// </summary>
-    struct Decrease_Information
-    {
-        public float pvt_decrease;
-        public float pst_decrease;
-    }
     public interface IApprovalWorkFlowHelper
     {
         /// <summary>
