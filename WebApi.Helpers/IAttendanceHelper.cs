@@ -17,24 +17,24 @@ namespace WebApi.Helpers
     public class AttendanceHelper : IAttendanceHelper
     {
         private readonly ApplicationDbContext _context;
-        private readonly ActiveUser _ti;
+        private readonly ActiveUser _activeUser;
 
-        public AttendanceHelper(ApplicationDbContext context, ActiveUser ti)
+        public AttendanceHelper(ApplicationDbContext context, ActiveUser activeUser)
         {
             _context = context;
-            _ti = ti;
+            _activeUser = activeUser;
         }
 
         public Attendance Add(DateTime date, string status, string Reason)
         {
             var attendance = new Attendance
             {
-                user_id = _ti.user_id,
+                user_id = _activeUser.user_id,
                 date = date,
                 status = status,
                 reason = Reason,
-                tenant_id = _ti.company_key,
-                created_by = _ti.user_id,
+                tenant_id = _activeUser.company_key,
+                created_by = _activeUser.user_id,
                 created_date = DateTime.Now,
             };
             _context.Attendances.Add(attendance);

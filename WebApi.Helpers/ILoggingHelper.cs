@@ -19,12 +19,12 @@ namespace WebApi.Helpers
     public class LoggingHelper : ILoggingHelper
     {
         private readonly ApplicationDbContext _context;
-        private readonly ActiveUser _ti;
+        private readonly ActiveUser _activeUser;
 
-        public LoggingHelper(ApplicationDbContext context, ActiveUser ti)
+        public LoggingHelper(ApplicationDbContext context, ActiveUser activeUser)
         {
             _context = context;
-            _ti = ti;
+            _activeUser = activeUser;
         }
 
         public void addLog(string controller, string method, string action, int entity_id = 0, string notes = "")
@@ -36,8 +36,8 @@ namespace WebApi.Helpers
                 action = action,
                 entity_id = entity_id == 0 ? null : entity_id,
                 notes = notes,
-                tenant_id = _ti.company_key,
-                created_by = _ti.user_id,
+                tenant_id = _activeUser.company_key,
+                created_by = _activeUser.user_id,
                 created_date = DateTime.Now,
             });
             _context.SaveChanges();

@@ -18,12 +18,12 @@ namespace WebApi.Helpers
     public class NotificationsHelper : INotificationsHelper
     {
         private readonly ApplicationDbContext _context;
-        private readonly ActiveUser _ti;
+        private readonly ActiveUser _activeUser;
 
-        public NotificationsHelper(ApplicationDbContext context, ActiveUser ti)
+        public NotificationsHelper(ApplicationDbContext context, ActiveUser activeUser)
         {
             _context = context;
-            _ti = ti;
+            _activeUser = activeUser;
         }
 
         /// <summary>
@@ -41,8 +41,8 @@ namespace WebApi.Helpers
                 date = Convert.ToDateTime(sendOn),
                 subject = subject,
                 description = description,
-                tenant_id = _ti.company_key,
-                created_by = _ti.user_id,
+                tenant_id = _activeUser.company_key,
+                created_by = _activeUser.user_id,
                 created_date = DateTime.Now,
             };
             _context.Notifications.Add(notification);
@@ -53,8 +53,8 @@ namespace WebApi.Helpers
                 {
                     notification_id = notification.id,
                     user_id = user_id,
-                    tenant_id = _ti.company_key,
-                    created_by = _ti.user_id,
+                    tenant_id = _activeUser.company_key,
+                    created_by = _activeUser.user_id,
                     created_date = DateTime.Now,
                 });
             }

@@ -79,11 +79,11 @@ Console.WriteLine($"Bilal's time-off right: {JsonConvert.SerializeObject(right)}
 var steps = new ApprovalWorkFlowHelper(db, new SP_Call(db)).GenerateApprovalWorkFlow(user.user_id, Permissions.time_off_request).Result;
 Console.WriteLine("Time-off approvers: " + string.Join(", ", steps.Select(s => $"user {s.user_id} ({s.status})")));
 
-var ti = new ActiveUser { company_key = company.company_id, user_id = user.user_id };
+var activeUser = new ActiveUser { company_key = company.company_id, user_id = user.user_id };
 var checkins = new CheckinHelper(db);
 checkins.Add(new DateTime(2026, 3, 10, 4, 0, 0), new DateTime(2026, 3, 10, 7, 0, 0), user.user_id, 1, 1, 1);
 checkins.Add(new DateTime(2026, 3, 10, 8, 0, 0), new DateTime(2026, 3, 10, 11, 0, 0), user.user_id, 1, 1, 1);
-var limits = new WorkScheduleHelper(checkins, ti, db);
+var limits = new WorkScheduleHelper(checkins, activeUser, db);
 Console.WriteLine($"1 more hour: {limits.isWorkScheduleLimitExceeded(user.user_id, new DateTime(2026, 3, 10, 12, 0, 0), new DateTime(2026, 3, 10, 13, 0, 0))}");
 Console.WriteLine($"3 more hours: {limits.isWorkScheduleLimitExceeded(user.user_id, new DateTime(2026, 3, 10, 12, 0, 0), new DateTime(2026, 3, 10, 15, 0, 0))}");
 
@@ -94,11 +94,11 @@ var plainFile = Path.GetTempFileName();
 File.WriteAllText(plainFile, "salary,150000");
 var encryptedFile = encryption.encryptFileToFile(plainFile, plainFile + ".enc", "example key");
 Console.WriteLine($"File round trip: {encryption.decryptFileToText(encryptedFile, "example key")}");
-var attendance = new AttendanceHelper(db, ti).Add(new DateTime(2026, 3, 10), "Late", "Traffic");
+var attendance = new AttendanceHelper(db, activeUser).Add(new DateTime(2026, 3, 10), "Late", "Traffic");
 Console.WriteLine($"Attendance {attendance.id}: user {attendance.user_id}, {attendance.date:d} {attendance.status} ({attendance.reason})");
-new LoggingHelper(db, ti).addLog("Users", "POST", "Create", user.user_id, "Added Ayesha");
+new LoggingHelper(db, activeUser).addLog("Users", "POST", "Create", user.user_id, "Added Ayesha");
 Console.WriteLine($"Logged: {db.User_Activity_Logs.Select(l => l.action + " entity " + l.entity_id).Single()}");
-Console.WriteLine($"Notify approvers: {new NotificationsHelper(db, ti).addNotifications(approvers.Select(a => a.user_id).ToList(), "TimeOff", "2026-03-10", "Time off", "Ayesha asks for a day off")}, " +
+Console.WriteLine($"Notify approvers: {new NotificationsHelper(db, activeUser).addNotifications(approvers.Select(a => a.user_id).ToList(), "TimeOff", "2026-03-10", "Time off", "Ayesha asks for a day off")}, " +
     $"{db.User_Notifications.Count()} delivery rows");
 Console.WriteLine($"Pay for 2400 minutes at 500 per hour: {new PayrollHelper().CalculatePayment("Per Hour", "Weekly", "enabled", 500, 2400)}");
 Console.WriteLine($"pvt left after approving 3: {new TimeOffHelper(db).RemainingLeaveBalanace(user.user_id, 1, 3, "pvt")}");

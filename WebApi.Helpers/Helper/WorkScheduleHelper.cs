@@ -14,14 +14,14 @@ namespace WebApi.Helpers.Helper
     public class WorkScheduleHelper
     {
         private ICheckinHelper _checkinHelper;
-        private ActiveUser _ti;
+        private ActiveUser _activeUser;
         private ApplicationDbContext _context;
 
-        public WorkScheduleHelper(ICheckinHelper checkinHelper, ActiveUser ti, ApplicationDbContext applicationDbContext)
+        public WorkScheduleHelper(ICheckinHelper checkinHelper, ActiveUser activeUser, ApplicationDbContext applicationDbContext)
         {
             this._checkinHelper = checkinHelper;
             this._context = applicationDbContext;
-            this._ti = ti;
+            this._activeUser = activeUser;
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace WebApi.Helpers.Helper
 
             // A missing company gives time zone id 0 and then a null offset, which is still passed
             // on.
-            int companyId = _ti.company_key;
+            int companyId = _activeUser.company_key;
             int timeZoneId = _context.Companies.Where(e => e.company_id == companyId).Select(e => e.timezone_id).FirstOrDefault();
 
             string timezone_offset = _context.Timezones.Where(e => e.timezone_id == timeZoneId).Select(e => e.timezone_offset).FirstOrDefault();

@@ -60,7 +60,7 @@ namespace WebApi.Tests
     public class HelpersTests
     {
         private readonly DatabaseFixture _db;
-        private readonly ActiveUser _ti = new ActiveUser { company_key = 3, user_id = 44 };
+        private readonly ActiveUser _activeUser = new ActiveUser { company_key = 3, user_id = 44 };
 
         public HelpersTests(DatabaseFixture db)
         {
@@ -70,7 +70,7 @@ namespace WebApi.Tests
         [Fact]
         public void AttendanceIsSavedForTheActiveUser()
         {
-            var saved = new AttendanceHelper(_db.NewContext(), _ti).Add(new DateTime(2026, 3, 10), "Late", "Traffic");
+            var saved = new AttendanceHelper(_db.NewContext(), _activeUser).Add(new DateTime(2026, 3, 10), "Late", "Traffic");
             var stored = _db.NewContext().Attendances.Single(a => a.id == saved.id);
             Assert.Equal((44, 3, 44, new DateTime(2026, 3, 10), "Late", "Traffic"), (stored.user_id, stored.tenant_id, stored.created_by, stored.date, stored.status, stored.reason));
         }
@@ -78,7 +78,7 @@ namespace WebApi.Tests
         [Fact]
         public void LogsStoreNoEntityAsNull()
         {
-            var helper = new LoggingHelper(_db.NewContext(), _ti);
+            var helper = new LoggingHelper(_db.NewContext(), _activeUser);
             helper.addLog("Users", "PUT", "Update", 17, "role changed");
             helper.addLog("Users", "GET", "List");
             var logs = _db.NewContext().User_Activity_Logs.Where(l => l.controller == "Users").OrderBy(l => l.id).ToList();
@@ -89,7 +89,7 @@ namespace WebApi.Tests
         [Fact]
         public void NotificationsReachEveryRecipient()
         {
-            Assert.Equal("true", new NotificationsHelper(_db.NewContext(), _ti).addNotifications(new List<int> { 5, 6 }, "TimeOff", "2026-03-10", "Day off", "Approved"));
+            Assert.Equal("true", new NotificationsHelper(_db.NewContext(), _activeUser).addNotifications(new List<int> { 5, 6 }, "TimeOff", "2026-03-10", "Day off", "Approved"));
             using var db = _db.NewContext();
             var notification = db.Notifications.Single(n => n.subject == "Day off");
             Assert.Equal((new DateTime(2026, 3, 10), "TimeOff", 3), (notification.date, notification.type, notification.tenant_id));
@@ -101,7 +101,7 @@ namespace WebApi.Tests
         [Fact]
         public void NotificationsWithoutRecipientsSaveNothing()
         {
-            Assert.Equal("false", new NotificationsHelper(_db.NewContext(), _ti).addNotifications(new List<int>(), "TimeOff", "2026-03-10", "Nobody", "None"));
+            Assert.Equal("false", new NotificationsHelper(_db.NewContext(), _activeUser).addNotifications(new List<int>(), "TimeOff", "2026-03-10", "Nobody", "None"));
             Assert.False(_db.NewContext().Notifications.Any(n => n.subject == "Nobody"));
         }
 
