@@ -5,20 +5,19 @@ namespace WebApi.Helpers.CoreComponents
     public static class DateTimeExtensions
     {
         /// <summary>
-        /// The epoch has unspecified kind, so no time zone conversion happens, and the int cast
-        /// drops fractional seconds.
+        /// Subtract ignores the kinds, so no time zone conversion happens, and the int cast drops
+        /// fractional seconds.
         /// </summary>
         public static int ToUnixTime(this DateTime dateTime)
         {
-            return (int)(dateTime.Subtract(new DateTime(1970, 1, 1))).TotalSeconds;
+            return (int)(dateTime.Subtract(DateTime.UnixEpoch)).TotalSeconds;
         }
 
         public static DateTime ToDateTime(this int unixTime)
         {
             // The seconds are added to the UTC epoch before the conversion, so the result is local
             // time with the offset of that date.
-            var date = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            return date.AddSeconds(unixTime).ToLocalTime();
+            return DateTime.UnixEpoch.AddSeconds(unixTime).ToLocalTime();
         }
         public static int WeekOfMonth(this DateTime date)
         {

@@ -1,7 +1,7 @@
 namespace WebApi.Helpers.Helper
 {
     /// <summary>
-    /// AppSettings Model, for the appsetting.devlopment file
+    /// AppSettings Model, for the appsettings.Development.json file
     /// </summary>
     public class AppSettings
     {

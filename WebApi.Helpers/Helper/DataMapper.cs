@@ -19,8 +19,8 @@ namespace WebApi.Helpers.Helper
                 user_location = model.basic_information.location,
                 role_id = model.basic_information.role_id,
                 user_position = model.basic_information.user_position,
-                user_dob = !string.IsNullOrEmpty(model.basic_information.user_dob.ToString()) ? (int?)model.basic_information.user_dob.ToUnixTime() : null,
-                user_doj = (int?)model.basic_information.date_of_joining.ToUnixTime(),
+                user_dob = !string.IsNullOrEmpty(model.basic_information.user_dob.ToString()) ? model.basic_information.user_dob.ToUnixTime() : null,
+                user_doj = model.basic_information.date_of_joining.ToUnixTime(),
                 user_gender = model.basic_information.gender,
                 user_type = model.basic_information.user_type,
                 user_probation = model.basic_information.user_probation,
@@ -68,9 +68,9 @@ namespace WebApi.Helpers.Helper
             userModel.user_position = model.basic_information.user_position;
             if (!string.IsNullOrEmpty(model.basic_information.user_dob.ToString()))
             {
-                userModel.user_dob = (int?)model.basic_information.user_dob.ToUnixTime();
+                userModel.user_dob = model.basic_information.user_dob.ToUnixTime();
             }
-            userModel.user_doj = (int?)model.basic_information.date_of_joining.ToUnixTime();
+            userModel.user_doj = model.basic_information.date_of_joining.ToUnixTime();
             userModel.user_gender = model.basic_information.gender;
             userModel.user_type = model.basic_information.user_type;
             userModel.user_category = model.basic_information.user_category == null ? "Non-Exempt" : model.basic_information.user_category;
@@ -139,7 +139,7 @@ namespace WebApi.Helpers.Helper
 
         public static Schedule BindUserScheduleInfo(UserDTO model)
         {
-            var model_ = new Schedule
+            var scheduleModel = new Schedule
             {
                 schedule_type = model.work_schedule.schedule_type,
                 schedule_start_time = model.work_schedule.schedule_start_time,
@@ -148,8 +148,8 @@ namespace WebApi.Helpers.Helper
                 schedule_weekly_limit = model.work_schedule.schedule_weekly_limit,
                 schedule_monthly_limit = model.work_schedule.schedule_monthly_limit,
                 schedule_min_hrs = model.work_schedule.schedule_min_hrs.TimeOfDay,
-                schedule_paid_offdays = (double?)model.work_schedule.schedule_paid_offdays,
-                schedule_sick_offdays = (double?)model.work_schedule.schedule_sick_offdays,
+                schedule_paid_offdays = model.work_schedule.schedule_paid_offdays,
+                schedule_sick_offdays = model.work_schedule.schedule_sick_offdays,
 
                 pvt_cf_balance = model.work_schedule.user_paid_leave_balance,
                 pst_cf_balance = model.work_schedule.user_sick_leave_balance,
@@ -186,7 +186,7 @@ namespace WebApi.Helpers.Helper
                 calculate_pvt_by_location_settings = model.work_schedule.calculate_pvt_by_location_settings,
                 calculate_pst_by_location_settings = model.work_schedule.calculate_pst_by_location_settings,
             };
-            return model_;
+            return scheduleModel;
         }
 
         public static Schedule BindUserScheduleInfoPUT(Schedule schedule, UserDTO model)
@@ -198,8 +198,8 @@ namespace WebApi.Helpers.Helper
             schedule.schedule_weekly_limit = model.work_schedule.schedule_weekly_limit;
             schedule.schedule_monthly_limit = model.work_schedule.schedule_monthly_limit;
             schedule.schedule_min_hrs = model.work_schedule.schedule_min_hrs.TimeOfDay;
-            schedule.schedule_sick_offdays = (double?)model.work_schedule.schedule_sick_offdays;
-            schedule.schedule_paid_offdays = (double?)model.work_schedule.schedule_paid_offdays;
+            schedule.schedule_sick_offdays = model.work_schedule.schedule_sick_offdays;
+            schedule.schedule_paid_offdays = model.work_schedule.schedule_paid_offdays;
 
             schedule.pst_cf_balance = model.work_schedule.user_sick_leave_balance;
             schedule.pvt_cf_balance = model.work_schedule.user_paid_leave_balance;
@@ -329,22 +329,22 @@ namespace WebApi.Helpers.Helper
             return userModel;
         }
 
-        public static Payroll UpdatePayrollInformation(Payroll userModel, PayrollInformationUpdate_DTO model)
+        public static Payroll UpdatePayrollInformation(Payroll payrollModel, PayrollInformationUpdate_DTO model)
         {
-            userModel.payroll_status = model.payroll_status;
-            userModel.payroll_period = model.payroll_period;
-            userModel.payroll_type = model.payroll_type;
-            userModel.payroll_currency = model.payroll_currency;
-            userModel.total_salary = model.total_salary;
-            userModel.payroll_allownce = model.payroll_allownce;
-            userModel.payroll_rate = model.payroll_rate;
-            return userModel;
+            payrollModel.payroll_status = model.payroll_status;
+            payrollModel.payroll_period = model.payroll_period;
+            payrollModel.payroll_type = model.payroll_type;
+            payrollModel.payroll_currency = model.payroll_currency;
+            payrollModel.total_salary = model.total_salary;
+            payrollModel.payroll_allownce = model.payroll_allownce;
+            payrollModel.payroll_rate = model.payroll_rate;
+            return payrollModel;
         }
 
-        public static Schedule UpdatePayrollScheduleInformation(Schedule userModel, PayrollInformationUpdate_DTO model)
+        public static Schedule UpdatePayrollScheduleInformation(Schedule scheduleModel, PayrollInformationUpdate_DTO model)
         {
-            userModel.paid_holidays_allowed = model.paid_holidays_allowed;
-            return userModel;
+            scheduleModel.paid_holidays_allowed = model.paid_holidays_allowed;
+            return scheduleModel;
         }
 
 
@@ -361,26 +361,26 @@ namespace WebApi.Helpers.Helper
         }
 
 
-        public static Schedule UpdateTimeOffSettings(Schedule userModel, TimeOffSettiingsUpdate_Dto model)
+        public static Schedule UpdateTimeOffSettings(Schedule scheduleModel, TimeOffSettiingsUpdate_Dto model)
         {
 
-            userModel.pvt_cf_balance = model.pvt.pvt_cf_balance;
-            userModel.pvt_accrual_preload = model.pvt.pvt_accrual_preload;
-            userModel.pvt_co_balance_at_year_start = model.pvt.pvt_co_balance_at_year_start;
-            userModel.schedule_paid_offdays = model.pvt.schedule_paid_offdays;
-            userModel.calculate_pvt_by_location_settings = model.pvt.calculate_pvt_by_location_settings;
-            userModel.pvt_start_after_joining_days = model.pvt.pvt_start_after_joining_days;
-            userModel.pvt_atof_hr = model.pvt.pvt_atof_hr;
-            userModel.pvt_atof_every = model.pvt.pvt_atof_every;
-            userModel.pst_cf_balance = model.pst.pst_cf_balance;
-            userModel.pst_accrual_preload = model.pst.pst_accrual_preload;
-            userModel.pst_co_balance_at_year_start = model.pst.pst_co_balance_at_year_start;
-            userModel.schedule_sick_offdays = model.pst.schedule_sick_offdays;
-            userModel.calculate_pst_by_location_settings = model.pst.calculate_pst_by_location_settings;
-            userModel.pst_start_after_joining_days = model.pst.pst_start_after_joining_days;
-            userModel.pst_atof_hr = model.pst.pst_atof_hr;
-            userModel.pst_atof_every = model.pst.pst_atof_every;
-            return userModel;
+            scheduleModel.pvt_cf_balance = model.pvt.pvt_cf_balance;
+            scheduleModel.pvt_accrual_preload = model.pvt.pvt_accrual_preload;
+            scheduleModel.pvt_co_balance_at_year_start = model.pvt.pvt_co_balance_at_year_start;
+            scheduleModel.schedule_paid_offdays = model.pvt.schedule_paid_offdays;
+            scheduleModel.calculate_pvt_by_location_settings = model.pvt.calculate_pvt_by_location_settings;
+            scheduleModel.pvt_start_after_joining_days = model.pvt.pvt_start_after_joining_days;
+            scheduleModel.pvt_atof_hr = model.pvt.pvt_atof_hr;
+            scheduleModel.pvt_atof_every = model.pvt.pvt_atof_every;
+            scheduleModel.pst_cf_balance = model.pst.pst_cf_balance;
+            scheduleModel.pst_accrual_preload = model.pst.pst_accrual_preload;
+            scheduleModel.pst_co_balance_at_year_start = model.pst.pst_co_balance_at_year_start;
+            scheduleModel.schedule_sick_offdays = model.pst.schedule_sick_offdays;
+            scheduleModel.calculate_pst_by_location_settings = model.pst.calculate_pst_by_location_settings;
+            scheduleModel.pst_start_after_joining_days = model.pst.pst_start_after_joining_days;
+            scheduleModel.pst_atof_hr = model.pst.pst_atof_hr;
+            scheduleModel.pst_atof_every = model.pst.pst_atof_every;
+            return scheduleModel;
         }
 
 

@@ -27,7 +27,7 @@ namespace WebApi.Helpers.Helper
         {
 
 
-            Accrual_Information existingNews = new Accrual_Information();
+            Accrual_Information accrual = new Accrual_Information();
 
             int total_hours;
 
@@ -84,12 +84,12 @@ namespace WebApi.Helpers.Helper
                     {
                         //Decide on every "x" hours based on the type column, Hrs or Days
 
-                        existingNews.pvt_accrual = (float)Calculate(existingLoc.pvt_type, total_hours, existingLoc.pvt_atof_every, existingLoc.pvt_atof_hr);
+                        accrual.pvt_accrual = Calculate(existingLoc.pvt_type, total_hours, existingLoc.pvt_atof_every, existingLoc.pvt_atof_hr);
 
                         // Balances are stored as strings and round-trip through double. The added
                         // value comes from Calculate, so it is a whole multiple of the accrual
                         // amount.
-                        existingUser.user_paid_leave_balance = Convert.ToString(Convert.ToDouble(user_info.user_paid_balance) + existingNews.pvt_accrual);
+                        existingUser.user_paid_leave_balance = Convert.ToString(Convert.ToDouble(user_info.user_paid_balance) + accrual.pvt_accrual);
 
                         _context.Entry(existingUser).Property(p => p.user_paid_leave_balance).IsModified = true;
                         
@@ -97,9 +97,9 @@ namespace WebApi.Helpers.Helper
                     if (existingLoc.pst_onoff == "Yes")
                     {
 
-                        existingNews.pst_accrual = (float)Calculate(existingLoc.pst_type, total_hours, existingLoc.pst_atof_every, existingLoc.pst_atof_hr);
+                        accrual.pst_accrual = Calculate(existingLoc.pst_type, total_hours, existingLoc.pst_atof_every, existingLoc.pst_atof_hr);
 
-                        existingUser.user_sick_leave_balance = Convert.ToString(Convert.ToDouble(user_info.user_sick_balance) + existingNews.pst_accrual);
+                        existingUser.user_sick_leave_balance = Convert.ToString(Convert.ToDouble(user_info.user_sick_balance) + accrual.pst_accrual);
 
                         _context.Entry(existingUser).Property(p => p.user_sick_leave_balance).IsModified = true;
                     }
@@ -118,7 +118,7 @@ namespace WebApi.Helpers.Helper
 
             // Returns the credited amounts so the caller can report them. A kind that is switched
             // off stays at its default.
-            return existingNews;
+            return accrual;
         }
 
 
@@ -126,14 +126,14 @@ namespace WebApi.Helpers.Helper
         public float Calculate(string type, int total_hours, int after_hours, int accrual)
         {
             // Any type other than "Hrs" or "Days" (exact, case-sensitive) yields 0.
-            float existingAcc = 0;
+            float credits = 0;
 
             if (type == "Hrs")
             {
                 // Integer division drops partial blocks. With total_hours 45, after_hours 10 and
                 // accrual 2, this gives (45 / 10) * 2 = 4 * 2 = 8, so the last 5 hours earn
                 // nothing. An after_hours of 0 throws DivideByZeroException.
-                existingAcc = (total_hours / after_hours) * accrual;
+                credits = (total_hours / after_hours) * accrual;
 
 
             }
@@ -142,11 +142,11 @@ namespace WebApi.Helpers.Helper
                 // "Days" treats one day as 8 hours for both the interval and the credit. With
                 // after_hours 2, the block is 16 hours, so 45 hours gives 45 / 16 = 2 blocks, and
                 // 2 * accrual * 8 hours are credited.
-                existingAcc = (total_hours / (after_hours*8)) * accrual*8;
+                credits = (total_hours / (after_hours*8)) * accrual*8;
 
             }
 
-            return existingAcc;
+            return credits;
         }
 
 
@@ -156,9 +156,8 @@ namespace WebApi.Helpers.Helper
         /// exactly). Returns a *_NOT_SUFFICIENT code and changes nothing when cf plus main is less
         /// than the time.
         /// </summary>
-        public string DecreaseLeaveBalance(int user_id, bool is_paid, string time_off_type, string type, double timeValue)
+        public string DecreaseLeaveBalance(int user_id, bool is_paid, string time_off_type, string type, double time)
         {
-            double time = timeValue;
             string result = "true";
                 if (is_paid)
                 {
@@ -239,9 +238,8 @@ namespace WebApi.Helpers.Helper
         /// Time-off kind is matched exactly on "pvt"/"pst". When is_paid is false or the kind
         /// matches neither, nothing is saved and "false" is returned.
         /// </summary>
-        public string IncreaseLeaveBalance(int user_id, bool is_paid, string time_off_type, string type, float timeValue)
+        public string IncreaseLeaveBalance(int user_id, bool is_paid, string time_off_type, string type, float time)
         {
-            double time = timeValue;
             string result = "false";
             if (is_paid)
             {
@@ -349,11 +347,11 @@ namespace WebApi.Helpers.Helper
 
                     //Decide on every "x" hours based on the type column, Hrs or Days
 
-                    float accElg = (float)Calculate(existingLoc.pvt_type, total_hours, existingLoc.pvt_atof_every, existingLoc.pvt_atof_hr);
+                    float credits = Calculate(existingLoc.pvt_type, total_hours, existingLoc.pvt_atof_every, existingLoc.pvt_atof_hr);
 
                     // There is no lower bound here, so the balance can go below zero when credits
                     // were already spent.
-                    existingUser.user_paid_leave_balance = Convert.ToString(Convert.ToDouble(user_info.user_paid_balance) - accElg);
+                    existingUser.user_paid_leave_balance = Convert.ToString(Convert.ToDouble(user_info.user_paid_balance) - credits);
 
                     _context.Entry(existingUser).Property(p => p.user_paid_leave_balance).IsModified = true;
 
@@ -361,9 +359,9 @@ namespace WebApi.Helpers.Helper
                 }
                 if (existingLoc.pst_onoff == "Yes")
                 {
-                    float accElg = (float)Calculate(existingLoc.pst_type, total_hours, existingLoc.pst_atof_every, existingLoc.pst_atof_hr);
+                    float credits = Calculate(existingLoc.pst_type, total_hours, existingLoc.pst_atof_every, existingLoc.pst_atof_hr);
 
-                    existingUser.user_sick_leave_balance = Convert.ToString(Convert.ToDouble(user_info.user_sick_balance) - accElg);
+                    existingUser.user_sick_leave_balance = Convert.ToString(Convert.ToDouble(user_info.user_sick_balance) - credits);
 
                     _context.Entry(existingUser).Property(p => p.user_sick_leave_balance).IsModified = true;
 
